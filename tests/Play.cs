@@ -1,0 +1,84 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Starts the game as the example host does, on a fresh preferences file and with the statics a new
+/// process has, and drives it with the host's typed commands.
+/// </summary>
+public abstract class Play : IDisposable
+{
+    readonly string prefs = Path.GetTempFileName();
+    protected string scene;
+    protected readonly StringWriter output = new StringWriter();
+    readonly TextWriter console = Console.Out;
+
+    protected Play()
+    {
+        Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
+        title.demo = 0;
+        title.stage = 0;
+        title.svol = 0;
+        title.sound_on = 0;
+        manual.page = 0;
+        Input.SetAxis("Left Stick Horizontal", 0);
+        Input.SetAxis("Left Stick Vertical", 0);
+        Console.SetOut(output);
+        Scenes.Register();
+        Engine.SceneStarted += Started;
+    }
+
+    public void Dispose()
+    {
+        Engine.SceneStarted -= Started;
+        Console.SetOut(console);
+        File.Delete(prefs);
+    }
+
+    void Started(string name)
+    {
+        scene = name;
+    }
+
+    /// <summary>
+    /// Saves these preferences, as an earlier run would have, and starts at the title.
+    /// </summary>
+    protected void Start(params string[] saved)
+    {
+        File.WriteAllLines(prefs, saved);
+        PlayerPrefs.Load();
+        Engine.Load("title");
+    }
+
+    protected void Run(params string[] commands)
+    {
+        foreach (string command in commands)
+        {
+            Assert.Null(Host.Run(command));
+        }
+    }
+
+    protected static GameObject Find(string name)
+    {
+        return GameObject.Find(name);
+    }
+
+    protected static Rect Inset(string name)
+    {
+        return Find(name).guiTexture.pixelInset;
+    }
+
+    protected static Vector3 Position(string name)
+    {
+        return Find(name).transform.position;
+    }
+
+    protected static int Saved(int flag)
+    {
+        PlayerPrefs.Load();
+        return PlayerPrefs.GetInt("flag" + flag);
+    }
+}
