@@ -980,8 +980,8 @@ public class menu : MonoBehaviour {
 	}
 	public virtual IEnumerator end6 ()
 	{
-		yield return new WaitForSeconds(1);
 		vol = 1;
+		yield return new WaitForSeconds(1);
 		Application.LoadLevel("Level_7");
 	}
 	public virtual IEnumerator end7 ()

@@ -24,6 +24,7 @@ public abstract class Play : IDisposable
         title.svol = 0;
         title.sound_on = 0;
         manual.page = 0;
+        title.flag = new int[28];
         Input.SetAxis("Left Stick Horizontal", 0);
         Input.SetAxis("Left Stick Vertical", 0);
         Console.SetOut(output);
@@ -44,13 +45,24 @@ public abstract class Play : IDisposable
     }
 
     /// <summary>
-    /// Saves these preferences, as an earlier run would have, and starts at the title.
+    /// Saves these preferences, as an earlier run would have, and starts at the title, which reads
+    /// them on its first frame.
     /// </summary>
     protected void Start(params string[] saved)
     {
         File.WriteAllLines(prefs, saved);
         PlayerPrefs.Load();
         Engine.Load("title");
+        Engine.Frame();
+    }
+
+    /// <summary>
+    /// Loads the scene and runs its first frame.
+    /// </summary>
+    protected static void Load(string name)
+    {
+        Engine.Load(name);
+        Engine.Frame();
     }
 
     protected void Run(params string[] commands)
