@@ -135,8 +135,8 @@ public static class Scenes
     {
         Stage();
         Add("player", 0, 0, 0, typeof(Renderer), typeof(bug4_player));
-        Gui("menu", 0.5f, 0.5f, 3);
-        Gui("map", 0.5f, 0.5f, 3);
+        Alpha(Gui("menu", 0.5f, 0.5f, 3), 0);
+        Alpha(Gui("map", 0.5f, 0.5f, 3), 0);
         Alpha(Gui("yubi", 0.5f, 0.5f, 4), 0);
         Add("can", 0, 0, 0);
         Add("boo", 0, 0, 0);
@@ -172,8 +172,8 @@ public static class Scenes
         Solid("wall_left", -1.075f, 1, -0.5363665f, 1.85f, 0.3f, 0.2f);
         Solid("wall_right", 1.075f, 1, -0.5363665f, 1.85f, 0.3f, 0.2f);
         Solid("castle", 0, 1, 0.5f, 4, 0.3f, 0.5f).tag = "Finish";
-        Gui("menu", 0.5f, 0.5f, 3);
-        Gui("map", 0.5f, 0.5f, 3);
+        Alpha(Gui("menu", 0.5f, 0.5f, 3), 0);
+        Alpha(Gui("map", 0.5f, 0.5f, 3), 0);
         Alpha(Gui("yubi", 0.5f, 0.5f, 4), 0);
         Gui("mes", 2, 0.2f, 5);
         Gui("monmes", 2, 0.3f, 5);

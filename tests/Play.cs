@@ -13,6 +13,7 @@ public abstract class Play : IDisposable
 {
     readonly string prefs = Path.GetTempFileName();
     protected string scene;
+    protected int loads;
     protected readonly StringWriter output = new StringWriter();
     readonly TextWriter console = Console.Out;
 
@@ -42,6 +43,7 @@ public abstract class Play : IDisposable
     void Started(string name)
     {
         scene = name;
+        loads++;
     }
 
     /// <summary>
@@ -63,6 +65,21 @@ public abstract class Play : IDisposable
     {
         Engine.Load(name);
         Engine.Frame();
+    }
+
+    /// <summary>
+    /// From the title through the stage menu into the stage, past its briefing.
+    /// </summary>
+    protected void EnterStage(int stage, params string[] saved)
+    {
+        Start(saved);
+        Run("wait 8.5", "press Circle", "wait 1.1");
+        for (int row = 1; row < stage; row++)
+        {
+            Run("press Ddown");
+        }
+        Run("press Circle", "wait 1.1", "press Circle", "wait 1.1");
+        Assert.Equal(1, Find("lmenu").GetComponent<lbutton>().bsw);
     }
 
     protected void Run(params string[] commands)
