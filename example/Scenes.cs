@@ -135,9 +135,7 @@ public static class Scenes
     {
         Stage();
         Add("player", 0, 0, 0, typeof(Renderer), typeof(bug4_player));
-        Alpha(Gui("menu", 0.5f, 0.5f, 3), 0);
-        Alpha(Gui("map", 0.5f, 0.5f, 3), 0);
-        Alpha(Gui("yubi", 0.5f, 0.5f, 4), 0);
+        MenuAndMap();
         Add("can", 0, 0, 0);
         Add("boo", 0, 0, 0);
         Wire(Shared);
@@ -150,12 +148,7 @@ public static class Scenes
         Text("textb", 0, 1, 2);
         Text("textw_temp", 0, 1, 2);
         Text("textb_temp", 0, 1, 2);
-        foreach (string portrait in new[] { "haya", "hana", "ona", "ju" })
-        {
-            Gui(portrait, 1, 0, 1);
-        }
-        Gui("kaigyo", 1, 0, 4);
-        Gui("page", 1, 0, 4);
+        Portraits();
         Gui("bug5_back", 0.5f, 0.5f, 0);
         Wire(Shared);
     }
@@ -172,9 +165,7 @@ public static class Scenes
         Solid("wall_left", -1.075f, 1, -0.5363665f, 1.85f, 0.3f, 0.2f);
         Solid("wall_right", 1.075f, 1, -0.5363665f, 1.85f, 0.3f, 0.2f);
         Solid("castle", 0, 1, 0.5f, 4, 0.3f, 0.5f).tag = "Finish";
-        Alpha(Gui("menu", 0.5f, 0.5f, 3), 0);
-        Alpha(Gui("map", 0.5f, 0.5f, 3), 0);
-        Alpha(Gui("yubi", 0.5f, 0.5f, 4), 0);
+        MenuAndMap();
         Gui("mes", 2, 0.2f, 5);
         Gui("monmes", 2, 0.3f, 5);
         Gui("item", 2, 0.5f, 4);
@@ -206,10 +197,7 @@ public static class Scenes
             Text(text, 0.5f, 0.5f, 6);
         }
         Gui("hanname", 2, 0.5f, 4);
-        foreach (string portrait in new[] { "haya", "hana", "ona", "ju" })
-        {
-            Gui(portrait, 1, 0, 1);
-        }
+        Portraits();
         Alpha(Gui("bo", 0.5f, 0.5f, 8), 0);
         Gui("textfinal", 2, 0.5f, 7);
         Gui("textfinal_kasoru", 0.5f, 0.5f, 7);
@@ -217,10 +205,29 @@ public static class Scenes
         {
             Gui("textvar" + i, 1, 0.5f, 5);
         }
-        Gui("kaigyo", 1, 0, 4);
-        Gui("page", 1, 0, 4);
         Gui("bug8_back", 0.5f, 0.5f, 0);
         Wire(Shared);
+    }
+
+    /// <summary>
+    /// The field stages' mock menu with its cursor and their map, hidden.
+    /// </summary>
+    static void MenuAndMap()
+    {
+        Alpha(Gui("menu", 0.5f, 0.5f, 3), 0);
+        Alpha(Gui("map", 0.5f, 0.5f, 3), 0);
+        Alpha(Gui("yubi", 0.5f, 0.5f, 4), 0);
+    }
+
+    /// <summary>
+    /// The story stages' portraits and their line and page marks, off screen at x 1.
+    /// </summary>
+    static void Portraits()
+    {
+        foreach (string name in new[] { "haya", "hana", "ona", "ju", "kaigyo", "page" })
+        {
+            Gui(name, 1, 0, 1);
+        }
     }
 
     /// <summary>

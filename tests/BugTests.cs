@@ -6,12 +6,6 @@ using Xunit;
 /// </summary>
 public class BugTests : Play
 {
-    string Verdict()
-    {
-        Texture texture = Find("bugd").guiTexture.texture;
-        return texture == null ? null : texture.name;
-    }
-
     [Fact]
     public void Stage1CircleOnTheTargetFindsTheBug()
     {

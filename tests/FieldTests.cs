@@ -6,12 +6,6 @@ using Xunit;
 /// </summary>
 public class FieldTests : Play
 {
-    string Verdict()
-    {
-        Texture texture = Find("bugd").guiTexture.texture;
-        return texture == null ? null : texture.name;
-    }
-
     [Fact]
     public void Stage3TalkToTheMonsterThenWalkThroughTheOpenMountain()
     {

@@ -105,6 +105,15 @@ public abstract class Play : IDisposable
         return Find(name).transform.position;
     }
 
+    /// <summary>
+    /// The verdict screen's texture: dasu for a found bug, denai for a miss, null before either.
+    /// </summary>
+    protected static string Verdict()
+    {
+        Texture texture = Find("bugd").guiTexture.texture;
+        return texture == null ? null : texture.name;
+    }
+
     protected static int Saved(int flag)
     {
         PlayerPrefs.Load();
