@@ -281,8 +281,7 @@ public static class Scenes
     /// </summary>
     static GameObject Body(string name, float x, float y, float z, float size, Type script)
     {
-        GameObject o = Solid(name, x, y, z, size, size, size, typeof(Rigidbody), typeof(Renderer), script);
-        return o;
+        return Solid(name, x, y, z, size, size, size, typeof(Rigidbody), typeof(Renderer), script);
     }
 
     static GameObject Alpha(GameObject o, float alpha)
