@@ -72,13 +72,7 @@ namespace UnityEngine
             List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
             foreach (GameObject o in objects)
             {
-                foreach (Component c in o.components)
-                {
-                    if (c is MonoBehaviour b)
-                    {
-                        behaviours.Add(b);
-                    }
-                }
+                behaviours.AddRange(o.GetComponents<MonoBehaviour>());
             }
             foreach (MonoBehaviour b in behaviours)
             {
