@@ -83,8 +83,8 @@ public static class Host
     }
 
     /// <summary>
-    /// What the named object of the current scene holds: position, inset, alpha, texture, text,
-    /// volume and isTrigger, as far as it has them.
+    /// What the named object of the current scene holds: position, inset, alpha, texture, text and
+    /// its offset, volume, isTrigger and the alpha its Fade last drew, as far as it has them.
     /// </summary>
     public static string Show(string name)
     {
@@ -104,6 +104,7 @@ public static class Host
         if (o.guiText != null)
         {
             shown += ", alpha " + Format(o.guiText.color.a) + ", text \"" + o.guiText.text.Replace("\n", "\\n") + "\"";
+            shown += ", offset " + Format(o.guiText.pixelOffset.x, o.guiText.pixelOffset.y);
         }
         if (o.renderer != null && o.renderer.material.mainTexture != null)
         {
@@ -116,6 +117,11 @@ public static class Host
         if (o.collider != null)
         {
             shown += ", isTrigger " + o.collider.isTrigger;
+        }
+        if (o.GetComponent<Fade>() != null)
+        {
+            // Fade is the only script that draws, so GUI.color holds the alpha it last drew.
+            shown += ", fade " + Format(GUI.color.a);
         }
         return shown;
     }

@@ -108,7 +108,8 @@ public static class Scenes
 
     /// <summary>
     /// A field seen from above (x and z): a row of mountains with the monster in the town's
-    /// entrance and one mountain, at x 1, that has no collider; the town behind them.
+    /// entrance and one mountain, at x 1, that has no collider; the town behind them. Edges close
+    /// the player's side of the field, so the town is reached through that mountain alone.
     /// </summary>
     static void Level3()
     {
@@ -127,6 +128,9 @@ public static class Scenes
             }
         }
         Solid("town", 0, 0, 1, 4, 0.5f, 0.5f).tag = "Finish";
+        Solid("edge_left", -2, 0, -1.5f, 0.5f, 0.5f, 3.5f);
+        Solid("edge_right", 2, 0, -1.5f, 0.5f, 0.5f, 3.5f);
+        Solid("edge_back", 0, 0, -3, 4.5f, 0.5f, 0.5f);
         Gui("mes", 0.5f, 2, 9);
         Wire(Shared);
     }
@@ -174,7 +178,7 @@ public static class Scenes
 
     /// <summary>
     /// Two floors: the player stands on the upper one over the passable zone's corner; the goal sits
-    /// in a corner of the lower one.
+    /// in a corner of the lower one. Edges round the upper floor leave the zone the only way down.
     /// </summary>
     static void Level7()
     {
@@ -182,6 +186,10 @@ public static class Scenes
         Body("player", 0, 0.35f, 0, 0.4f, typeof(bug7_player));
         Solid("upper_floor", 0, 0, 0, 4, 0.2f, 4);
         Solid("lower_floor", 0, -1.7f, 0, 4, 0.2f, 4);
+        Solid("edge_left", -2.1f, 0.4f, 0, 0.2f, 0.6f, 4.4f);
+        Solid("edge_right", 2.1f, 0.4f, 0, 0.2f, 0.6f, 4.4f);
+        Solid("edge_front", 0, 0.4f, -2.1f, 4.4f, 0.6f, 0.2f);
+        Solid("edge_back", 0, 0.4f, 2.1f, 4.4f, 0.6f, 0.2f);
         Solid("goal", -1.75f, -1.35f, -1.75f, 0.3f, 0.3f, 0.3f).tag = "Finish";
         Wire(Shared);
     }

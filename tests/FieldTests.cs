@@ -41,6 +41,9 @@ public class FieldTests : Play
         Run("press Circle", "down Ddown", "wait 0.2", "up Ddown", "press Circle");
         Assert.Equal(2f, Position("mes").y);
         Assert.StartsWith("framesf", Find("player").renderer.material.mainTexture.name);
+        Run("down Dright", "wait 1.1", "up Dright", "down Dup", "wait 1.5", "up Dup");
+        Assert.InRange(Position("player").x, 1.6f, 1.7f);
+        Assert.Null(Verdict());
     }
 
     [Fact]
@@ -48,7 +51,9 @@ public class FieldTests : Play
     {
         EnterStage(6);
         float floor = Position("player").y;
-        Run("down Dright", "wait 0.5", "up Dright", "down Dleft", "wait 0.5", "up Dleft");
+        Run("down Dright", "wait 0.8", "up Dright");
+        Assert.InRange(Position("player").x, 1.7f, 1.85f);
+        Run("down Dleft", "wait 0.6", "up Dleft");
         Assert.Equal(floor, Position("player").y);
         Assert.False(Find("player").collider.isTrigger);
         Run("down Dleft+Ddown", "wait 0.333", "up Dleft+Ddown");

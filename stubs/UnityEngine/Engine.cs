@@ -44,7 +44,8 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Drops every object, coroutine and tween of the scene and builds the named one.
+        /// Drops every object, coroutine and tween of the scene and builds the named one, which has
+        /// drawn nothing yet.
         /// </summary>
         public static void Load(string name)
         {
@@ -53,6 +54,7 @@ namespace UnityEngine
             coroutines.Clear();
             tweens.Clear();
             Physics.Reset();
+            GUI.color = Color.white;
             loadedLevel = levels.IndexOf(name);
             builders[name]();
             if (SceneStarted != null)
