@@ -308,6 +308,10 @@ public class lbutton : MonoBehaviour {
 						if (kasoru.guiTexture.pixelInset.y == 0) {
 							audio.Play ();
 							mout.audio.Play ();
+							Rect ca;
+							ca = kasoru.guiTexture.pixelInset;
+							ca.y = 1000;
+							kasoru.guiTexture.pixelInset = ca;
 							iTween.MoveTo (lmenu, new Vector3 (-1, 0, 2), .5f);
 							iTween.MoveTo (rspec, new Vector3 (1, 0, 2), .5f);
 							sw = 0;

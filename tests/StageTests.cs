@@ -31,6 +31,7 @@ public class StageTests : Play
         Assert.Equal(0f, Inset("kasoru").y);
         Run("press Circle", "wait 0.6");
         Assert.Equal(-1f, Position("lmenu").x);
+        Assert.Equal(1000f, Inset("kasoru").y);
         Assert.Equal(0, Find("lmenu").GetComponent<lbutton>().sw);
 
         Run("press Left Shoulder", "wait 0.6", "press Cross", "wait 0.6");
