@@ -34,13 +34,13 @@ public class bug1_rupe : MonoBehaviour
         {
             audio.volume = audio.volume - 0.01f;
         }
-        int sw = ((lbutton) lb.GetComponent(typeof(lbutton))).bsw;
-        int sw1 = ((lbutton) lb.GetComponent(typeof(lbutton))).sw;
+        int bsw = ((lbutton) lb.GetComponent(typeof(lbutton))).bsw;
+        int sw = ((lbutton) lb.GetComponent(typeof(lbutton))).sw;
         int ko = ((bugdenai_js) bugd.GetComponent(typeof(bugdenai_js))).ko;
         // Input is read only while bsw is 1, sw is 0 and ko is 0; otherwise the cursor stays
         // still.
-        if ((sw == 1 && ko == 0
-            && sw1 == 0))
+        if ((bsw == 1 && ko == 0
+            && sw == 0))
         {
             if (Input.GetButton("Dup"))
             {

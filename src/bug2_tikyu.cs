@@ -54,11 +54,11 @@ public class bug2_tikyu : MonoBehaviour
         {
             audio.volume = audio.volume - 0.01f;
         }
-        int sw = ((lbutton) lb.GetComponent(typeof(lbutton))).bsw;
-        int sw1 = ((lbutton) lb.GetComponent(typeof(lbutton))).sw;
+        int bsw = ((lbutton) lb.GetComponent(typeof(lbutton))).bsw;
+        int sw = ((lbutton) lb.GetComponent(typeof(lbutton))).sw;
         int ko = ((bugdenai_js) bugd.GetComponent(typeof(bugdenai_js))).ko;
-        if ((sw == 1 && ko == 0
-            && sw1 == 0))
+        if ((bsw == 1 && ko == 0
+            && sw == 0))
         {
             // Rotations are fixed steps per frame, so their speed follows the frame rate.
             transform.Rotate(0, 0.1f, 0);

@@ -60,11 +60,11 @@ public class bug3_player : MonoBehaviour
         {
             audio.volume = audio.volume - 0.01f;
         }
-        int sw = ((lbutton) lb.GetComponent(typeof(lbutton))).bsw;
-        int sw1 = ((lbutton) lb.GetComponent(typeof(lbutton))).sw;
+        int bsw = ((lbutton) lb.GetComponent(typeof(lbutton))).bsw;
+        int sw = ((lbutton) lb.GetComponent(typeof(lbutton))).sw;
         int ko = ((bugdenai_js) bugd.GetComponent(typeof(bugdenai_js))).ko;
-        if ((sw == 1 && ko == 0
-            && sw1 == 0))
+        if ((bsw == 1 && ko == 0
+            && sw == 0))
         {
             // Every frame array must be non-empty, because integer modulo by a zero length throws.
             int index = ((int) (Time.time * framesPerSecond));

@@ -23,11 +23,11 @@ public class bug7_player : MonoBehaviour {
         }
         // While svol is 1, the volume drops by 0.01 each frame until it reaches 0.
         if (title.svol == 1 && !(this.audio.volume <= 0)) this.audio.volume = this.audio.volume - 0.01f;
-        int a = ((lbutton)(object)this.lb.GetComponent(typeof(lbutton))).bsw;
-        int x = ((lbutton)(object)this.lb.GetComponent(typeof(lbutton))).sw;
-        int y = ((bugdenai_js)(object)this.bugd.GetComponent(typeof(bugdenai_js))).ko;
+        int bsw = ((lbutton)this.lb.GetComponent(typeof(lbutton))).bsw;
+        int sw = ((lbutton)this.lb.GetComponent(typeof(lbutton))).sw;
+        int ko = ((bugdenai_js)this.bugd.GetComponent(typeof(bugdenai_js))).ko;
         // Movement needs bsw at 1 and sw and ko at 0. Otherwise the collider is made solid again.
-        if (a == 1 && y == 0 && x == 0) {
+        if (bsw == 1 && ko == 0 && sw == 0) {
             if (Input.GetButton("Dleft")) this.transform.Translate(this.transform.right * -0.05f);
             if (Input.GetButton("Dright")) this.transform.Translate(this.transform.right * 0.05f);
             if (Input.GetButton("Dup")) this.transform.Translate(this.transform.forward * 0.05f);

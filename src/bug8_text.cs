@@ -213,13 +213,13 @@ public class bug8_text : MonoBehaviour {
 		// same way.
 		if(vol == 1 && audio.volume > 0) audio.volume = audio.volume - 0.01f;
 
-		int ttt = lb.GetComponent<lbutton>().bsw;
-		int uuu = lb.GetComponent<lbutton>().sw;
-		int vvv = bugd.GetComponent<bugdenai_js>().ko;
+		int bsw = lb.GetComponent<lbutton>().bsw;
+		int sw = lb.GetComponent<lbutton>().sw;
+		int ko = bugd.GetComponent<bugdenai_js>().ko;
 
 
 		// The scene only runs while the lb component reads bsw 1 and sw 0, and bugd's ko reads 0.
-		if(ttt==1 && vvv == 0 && uuu == 0){
+		if(bsw==1 && ko == 0 && sw == 0){
 //+++++++点滅
 			//変色
 			if(bo.guiTexture.color.a==0){
