@@ -50,12 +50,9 @@ public class bug1_rupe : MonoBehaviour
                     !(guiTexture.transform.position.y >= 0.79f))
                 {
                     float dy = guiTexture.transform.position.y + 0.005f;
-                    Vector3 rok;
-                    rok = guiTexture.transform.position;
-                    float rokd;
-                    rok.y = rokd = dy;
-                    Vector3 roke;
-                    guiTexture.transform.position = roke = rok;
+                    Vector3 position = guiTexture.transform.position;
+                    position.y = dy;
+                    guiTexture.transform.position = position;
                 }
             }
             if (Input.GetButton("Ddown"))
@@ -63,13 +60,10 @@ public class bug1_rupe : MonoBehaviour
                 if (
                     !(guiTexture.transform.position.y <= 0.08f))
                 {
-                    float dy1 = guiTexture.transform.position.y - 0.005f;
-                    Vector3 rok1;
-                    rok1 = guiTexture.transform.position;
-                    float rok1d;
-                    rok1.y = rok1d = dy1;
-                    Vector3 roke1;
-                    guiTexture.transform.position = roke1 = rok1;
+                    float dy = guiTexture.transform.position.y - 0.005f;
+                    Vector3 position = guiTexture.transform.position;
+                    position.y = dy;
+                    guiTexture.transform.position = position;
                 }
             }
             if (Input.GetButton("Dleft"))
@@ -78,12 +72,9 @@ public class bug1_rupe : MonoBehaviour
                     !(guiTexture.transform.position.x <= 0.22f))
                 {
                     float dx = guiTexture.transform.position.x - 0.005f;
-                    Vector3 rok2;
-                    rok2 = guiTexture.transform.position;
-                    float rok2d;
-                    rok2.x = rok2d = dx;
-                    Vector3 roke2;
-                    guiTexture.transform.position = roke2 = rok2;
+                    Vector3 position = guiTexture.transform.position;
+                    position.x = dx;
+                    guiTexture.transform.position = position;
                 }
             }
             if (Input.GetButton("Dright"))
@@ -91,13 +82,10 @@ public class bug1_rupe : MonoBehaviour
                 if (
                     !(guiTexture.transform.position.x >= 0.79f))
                 {
-                    float dx1 = guiTexture.transform.position.x + 0.005f;
-                    Vector3 rok3;
-                    rok3 = guiTexture.transform.position;
-                    float rok3d;
-                    rok3.x = rok3d = dx1;
-                    Vector3 roke3;
-                    guiTexture.transform.position = roke3 = rok3;
+                    float dx = guiTexture.transform.position.x + 0.005f;
+                    Vector3 position = guiTexture.transform.position;
+                    position.x = dx;
+                    guiTexture.transform.position = position;
                 }
             }
             // A negative vertical value moves the cursor up. Speed scales with deflection up to
@@ -108,15 +96,12 @@ public class bug1_rupe : MonoBehaviour
                 if (
                     !(guiTexture.transform.position.y >= 0.79f))
                 {
-                    float dy2 = guiTexture.transform.position.y
+                    float dy = guiTexture.transform.position.y
                         - 0.005f * Input.GetAxis(
                         "Left Stick Vertical");
-                    Vector3 rok4;
-                    rok4 = guiTexture.transform.position;
-                    float rok4d;
-                    rok4.y = rok4d = dy2;
-                    Vector3 roke4;
-                    guiTexture.transform.position = roke4 = rok4;
+                    Vector3 position = guiTexture.transform.position;
+                    position.y = dy;
+                    guiTexture.transform.position = position;
                 }
             }
             if (
@@ -125,15 +110,12 @@ public class bug1_rupe : MonoBehaviour
                 if (
                     !(guiTexture.transform.position.y <= 0.08f))
                 {
-                    float dy3 = guiTexture.transform.position.y
+                    float dy = guiTexture.transform.position.y
                         - 0.005f * Input.GetAxis(
                         "Left Stick Vertical");
-                    Vector3 rok5;
-                    rok5 = guiTexture.transform.position;
-                    float rok5d;
-                    rok5.y = rok5d = dy3;
-                    Vector3 roke5;
-                    guiTexture.transform.position = roke5 = rok5;
+                    Vector3 position = guiTexture.transform.position;
+                    position.y = dy;
+                    guiTexture.transform.position = position;
                 }
             }
             // The horizontal value is added, so full deflection of -1 moves x by -0.005.
@@ -143,15 +125,12 @@ public class bug1_rupe : MonoBehaviour
                 if (
                     !(guiTexture.transform.position.x <= 0.22f))
                 {
-                    float dx2 = guiTexture.transform.position.x
+                    float dx = guiTexture.transform.position.x
                         + 0.005f * Input.GetAxis(
                         "Left Stick Horizontal");
-                    Vector3 rok6;
-                    rok6 = guiTexture.transform.position;
-                    float rok6d;
-                    rok6.x = rok6d = dx2;
-                    Vector3 roke6;
-                    guiTexture.transform.position = roke6 = rok6;
+                    Vector3 position = guiTexture.transform.position;
+                    position.x = dx;
+                    guiTexture.transform.position = position;
                 }
             }
             if (
@@ -160,15 +139,12 @@ public class bug1_rupe : MonoBehaviour
                 if (
                     !(guiTexture.transform.position.x >= 0.79f))
                 {
-                    float dx3 = guiTexture.transform.position.x
+                    float dx = guiTexture.transform.position.x
                         + 0.005f * Input.GetAxis(
                         "Left Stick Horizontal");
-                    Vector3 rok7;
-                    rok7 = guiTexture.transform.position;
-                    float rok7d;
-                    rok7.x = rok7d = dx3;
-                    Vector3 roke7;
-                    guiTexture.transform.position = roke7 = rok7;
+                    Vector3 position = guiTexture.transform.position;
+                    position.x = dx;
+                    guiTexture.transform.position = position;
                 }
             }
             if (Input.GetButtonDown("Circle"))

@@ -43,7 +43,6 @@ public class bug2_tikyu : MonoBehaviour
     // Update is called once per frame
     public virtual void Update()
     {
-        bool gp = true;
         if (title.sound_on == 1)
         {
             audio.Play();
@@ -67,26 +66,18 @@ public class bug2_tikyu : MonoBehaviour
             {
                 // Elements are hidden by setting x to 2, outside the 0 to 1 viewport range, and
                 // shown at 0.5, or 0.38 for the pointer.
-                int dxs = 2;
-                Vector3 rock;
-                rock = bug2_menu.transform.position;
-                rock.x = dxs;
-                Vector3 roc = bug2_menu.transform.position = rock;
-                int dxs1 = 2;
-                Vector3 rock1;
-                rock1 = bug2_no.transform.position;
-                rock1.x = dxs1;
-                Vector3 roc1 = bug2_no.transform.position = rock1;
-                float dxs2 = 0.5f;
-                Vector3 rock2;
-                rock2 = bug2_start.transform.position;
-                rock2.x = dxs2;
-                Vector3 roc2 = bug2_start.transform.position = rock2;
-                int dxs3 = 2;
-                Vector3 rock3;
-                rock3 = bug2_yubi.transform.position;
-                rock3.x = dxs3;
-                Vector3 roc3 = bug2_yubi.transform.position = rock3;
+                Vector3 menuPos = bug2_menu.transform.position;
+                menuPos.x = 2;
+                bug2_menu.transform.position = menuPos;
+                Vector3 noPos = bug2_no.transform.position;
+                noPos.x = 2;
+                bug2_no.transform.position = noPos;
+                Vector3 startPos = bug2_start.transform.position;
+                startPos.x = 0.5f;
+                bug2_start.transform.position = startPos;
+                Vector3 yubiPos = bug2_yubi.transform.position;
+                yubiPos.x = 2;
+                bug2_yubi.transform.position = yubiPos;
                 // nexttime advances by the interval rather than restarting from Time.time, so the
                 // blink keeps a steady rhythm; after a long stall it toggles once per frame until
                 // it catches up.
@@ -95,7 +86,7 @@ public class bug2_tikyu : MonoBehaviour
                     st = !st;
                     nexttime += interval;
                 }
-                if (st == gp)
+                if (st)
                 {
                     bug2_start.guiText.text = "= PUSH START button =";
                 }
@@ -124,26 +115,18 @@ public class bug2_tikyu : MonoBehaviour
             {
                 if (jt == 1)
                 {
-                    int dxs4 = 2;
-                    Vector3 rock4;
-                    rock4 = bug2_start.transform.position;
-                    rock4.x = dxs4;
-                    Vector3 roc4 = bug2_start.transform.position = rock4;
-                    float dxs5 = 0.5f;
-                    Vector3 rock5;
-                    rock5 = bug2_menu.transform.position;
-                    rock5.x = dxs5;
-                    Vector3 roc5 = bug2_menu.transform.position = rock5;
-                    int dxs6 = 2;
-                    Vector3 rock6;
-                    rock6 = bug2_no.transform.position;
-                    rock6.x = dxs6;
-                    Vector3 roc6 = bug2_no.transform.position = rock6;
-                    float dxs7 = 0.38f;
-                    Vector3 rock7;
-                    rock7 = bug2_yubi.transform.position;
-                    rock7.x = dxs7;
-                    Vector3 roc7 = bug2_yubi.transform.position = rock7;
+                    Vector3 startPos = bug2_start.transform.position;
+                    startPos.x = 2;
+                    bug2_start.transform.position = startPos;
+                    Vector3 menuPos = bug2_menu.transform.position;
+                    menuPos.x = 0.5f;
+                    bug2_menu.transform.position = menuPos;
+                    Vector3 noPos = bug2_no.transform.position;
+                    noPos.x = 2;
+                    bug2_no.transform.position = noPos;
+                    Vector3 yubiPos = bug2_yubi.transform.position;
+                    yubiPos.x = 0.38f;
+                    bug2_yubi.transform.position = yubiPos;
                     if (Input.GetButtonDown("Cross"))
                     {
                         bug2_no.audio.Play();
@@ -157,13 +140,9 @@ public class bug2_tikyu : MonoBehaviour
                         if (bug2_yubi.guiTexture.pixelInset.y != 0)
                         {
                             bug2_yubi.audio.Play();
-                            int dx = 0;
-                            Rect rok;
-                            rok = bug2_yubi.guiTexture.pixelInset;
-                            int rokd;
-                            rok.y = rokd = dx;
-                            Rect roke;
-                            bug2_yubi.guiTexture.pixelInset = roke = rok;
+                            Rect yubiInset = bug2_yubi.guiTexture.pixelInset;
+                            yubiInset.y = 0;
+                            bug2_yubi.guiTexture.pixelInset = yubiInset;
                         }
                     }
                     if (Input.GetButtonDown("Ddown")
@@ -172,13 +151,9 @@ public class bug2_tikyu : MonoBehaviour
                         if (bug2_yubi.guiTexture.pixelInset.y != -42)
                         {
                             bug2_yubi.audio.Play();
-                            int dx1 = -42;
-                            Rect rok1;
-                            rok1 = bug2_yubi.guiTexture.pixelInset;
-                            int rok1d;
-                            rok1.y = rok1d = dx1;
-                            Rect roke1;
-                            bug2_yubi.guiTexture.pixelInset = roke1 = rok1;
+                            Rect yubiInset = bug2_yubi.guiTexture.pixelInset;
+                            yubiInset.y = -42;
+                            bug2_yubi.guiTexture.pixelInset = yubiInset;
                         }
                     }
                     if (Input.GetButtonDown("Circle"))
@@ -203,26 +178,18 @@ public class bug2_tikyu : MonoBehaviour
                 {
                     if (jt == 2)
                     {
-                        int dxs8 = 2;
-                        Vector3 rok2;
-                        rok2 = bug2_start.transform.position;
-                        rok2.x = dxs8;
-                        Vector3 roc8 = bug2_start.transform.position = rok2;
-                        float dxs9 = 0.5f;
-                        Vector3 rok3;
-                        rok3 = bug2_menu.transform.position;
-                        rok3.x = dxs9;
-                        Vector3 roc9 = bug2_menu.transform.position = rok3;
-                        float dxs10 = 0.5f;
-                        Vector3 rok4;
-                        rok4 = bug2_no.transform.position;
-                        rok4.x = dxs10;
-                        Vector3 roc10 = bug2_no.transform.position = rok4;
-                        float dxs11 = 0.38f;
-                        Vector3 rok5;
-                        rok5 = bug2_yubi.transform.position;
-                        rok5.x = dxs11;
-                        Vector3 roc11 = bug2_yubi.transform.position = rok5;
+                        Vector3 startPos = bug2_start.transform.position;
+                        startPos.x = 2;
+                        bug2_start.transform.position = startPos;
+                        Vector3 menuPos = bug2_menu.transform.position;
+                        menuPos.x = 0.5f;
+                        bug2_menu.transform.position = menuPos;
+                        Vector3 noPos = bug2_no.transform.position;
+                        noPos.x = 0.5f;
+                        bug2_no.transform.position = noPos;
+                        Vector3 yubiPos = bug2_yubi.transform.position;
+                        yubiPos.x = 0.38f;
+                        bug2_yubi.transform.position = yubiPos;
                         // Either button goes back to the menu, and the pointer keeps its row.
                         if (Input.GetButtonDown("Cross")
                             || Input.GetButtonDown("Circle"))

@@ -139,13 +139,9 @@ public class bug3_player : MonoBehaviour
                     {
                         mes.audio.Play();
                         mes.guiTexture.texture = mes2;
-                        float dy = 0.75f;
-                        Vector3 rok;
-                        rok = mes.transform.position;
-                        float rokd;
-                        rok.y = rokd = dy;
-                        Vector3 roke;
-                        mes.transform.position = roke = rok;
+                        Vector3 position = mes.transform.position;
+                        position.y = 0.75f;
+                        mes.transform.position = position;
                         mesf = 1;
                     }
                 }
@@ -155,11 +151,9 @@ public class bug3_player : MonoBehaviour
                     {
                         // Setting y to 2 puts the message outside the 0 to 1 view range, which
                         // hides it.
-                        int dxs = 2;
-                        Vector3 rok1;
-                        rok1 = mes.transform.position;
-                        rok1.y = dxs;
-                        Vector3 roc = mes.transform.position = rok1;
+                        Vector3 position = mes.transform.position;
+                        position.y = 2;
+                        mes.transform.position = position;
                         mesf = 0;
                     }
                 }
