@@ -92,16 +92,14 @@ public class bug4_player : MonoBehaviour  {
 						// The cursor has five slots, y = 0, -42, -84, -126, -168; up from 0 wraps
 						// to the bottom slot -168.
 						if(yubi.guiTexture.pixelInset.y != 0){
-							var newYPosition1 = yubi.guiTexture.pixelInset.y + 42;                          
-							Rect dssdd1 = yubi.guiTexture.pixelInset;
-							dssdd1.y = newYPosition1;
-							yubi.guiTexture.pixelInset = dssdd1;
+							Rect inset = yubi.guiTexture.pixelInset;
+							inset.y = inset.y + 42;
+							yubi.guiTexture.pixelInset = inset;
 							yubi.audio.Play ();
 						}else if(yubi.guiTexture.pixelInset.y == 0){
-							var newYPosition2 = -168;                          
-							Rect dssdd2 = yubi.guiTexture.pixelInset;
-							dssdd2.y = newYPosition2;
-							yubi.guiTexture.pixelInset = dssdd2;	
+							Rect inset = yubi.guiTexture.pixelInset;
+							inset.y = -168;
+							yubi.guiTexture.pixelInset = inset;
 							yubi.audio.Play ();						
 						}
 						
@@ -109,16 +107,14 @@ public class bug4_player : MonoBehaviour  {
 					if(Input.GetButtonDown("Ddown")){
 						// Down from -168 wraps back to the top slot 0.
 						if(yubi.guiTexture.pixelInset.y != -168){
-							var newYPosition3 = yubi.guiTexture.pixelInset.y - 42;                          
-							Rect dssdd3 = yubi.guiTexture.pixelInset;
-							dssdd3.y = newYPosition3;
-							yubi.guiTexture.pixelInset = dssdd3;
+							Rect inset = yubi.guiTexture.pixelInset;
+							inset.y = inset.y - 42;
+							yubi.guiTexture.pixelInset = inset;
 							yubi.audio.Play ();	
 						}else if(yubi.guiTexture.pixelInset.y == -168){
-							var newYPosition4 = 0;                          
-							Rect dssdd4 = yubi.guiTexture.pixelInset;
-							dssdd4.y = newYPosition4;
-							yubi.guiTexture.pixelInset = dssdd4;	
+							Rect inset = yubi.guiTexture.pixelInset;
+							inset.y = 0;
+							yubi.guiTexture.pixelInset = inset;
 							yubi.audio.Play ();	
 						}
 					}
@@ -130,34 +126,30 @@ public class bug4_player : MonoBehaviour  {
 					
 					if(Input.GetAxis("Left Stick Vertical")< -0.9f && lsu == 0){
 						if(yubi.guiTexture.pixelInset.y != 0){
-							var newYPosition5 = yubi.guiTexture.pixelInset.y + 42;                          
-							Rect dssdd5 = yubi.guiTexture.pixelInset;
-							dssdd5.y = newYPosition5;
-							yubi.guiTexture.pixelInset = dssdd5;
+							Rect inset = yubi.guiTexture.pixelInset;
+							inset.y = inset.y + 42;
+							yubi.guiTexture.pixelInset = inset;
 							yubi.audio.Play();
 							lsu = 1;
 						}else if(yubi.guiTexture.pixelInset.y == 0){
-							var newYPosition6 = -168;                          
-							Rect dssdd6 = yubi.guiTexture.pixelInset;
-							dssdd6.y = newYPosition6;
-							yubi.guiTexture.pixelInset = dssdd6;	
+							Rect inset = yubi.guiTexture.pixelInset;
+							inset.y = -168;
+							yubi.guiTexture.pixelInset = inset;
 							yubi.audio.Play();	
 							lsu = 1;
 						}
 					}
 					if(Input.GetAxis("Left Stick Vertical")> 0.9f && lsd == 0){
 						if(yubi.guiTexture.pixelInset.y != -168){
-							var newYPosition7 = yubi.guiTexture.pixelInset.y - 42;                          
-							Rect dssdd7 = yubi.guiTexture.pixelInset;
-							dssdd7.y = newYPosition7;
-							yubi.guiTexture.pixelInset = dssdd7;
+							Rect inset = yubi.guiTexture.pixelInset;
+							inset.y = inset.y - 42;
+							yubi.guiTexture.pixelInset = inset;
 							yubi.audio.Play();	
 							lsd = 1;
 						}else if(yubi.guiTexture.pixelInset.y == -168){
-							var newYPosition8 = 0;                          
-							Rect dssdd8 = yubi.guiTexture.pixelInset;
-							dssdd8.y = newYPosition8;
-							yubi.guiTexture.pixelInset = dssdd8;	
+							Rect inset = yubi.guiTexture.pixelInset;
+							inset.y = 0;
+							yubi.guiTexture.pixelInset = inset;
 							yubi.audio.Play();	
 							lsd = 1;
 						}
@@ -167,10 +159,9 @@ public class bug4_player : MonoBehaviour  {
 			if(Input.GetButtonUp("Triangle") && atime == 0 && tbsw == 0 && sbsw == 0){
 				map.audio.Play();
 				// Opening the menu always puts the cursor back on the top slot.
-				var newYPosition9 = 0;                          
-				Rect dssdd9 = yubi.guiTexture.pixelInset;
-				dssdd9.y = newYPosition9;
-				yubi.guiTexture.pixelInset = dssdd9;							
+				Rect inset = yubi.guiTexture.pixelInset;
+				inset.y = 0;
+				yubi.guiTexture.pixelInset = inset;
 				iTween.FadeTo(menu, iTween.Hash("alpha",0.43f, "time", 1f, "oncomplete", "OnCompleteCallback", "oncompleteparams", "Complete", "oncompletetarget", gameObject));
 				iTween.FadeTo(yubi, iTween.Hash("alpha",0.43f, "time", 1f));
 				tbsw = 1;
