@@ -59,9 +59,8 @@ public class bugdenai_js : MonoBehaviour
 			{
 				if (bugd_kasoru.guiTexture.pixelInset.y != -44)
 				{
-					int cursorY = -44;
 					UnityEngine.Rect inset = bugd_kasoru.guiTexture.pixelInset;
-					inset.y = cursorY;
+					inset.y = -44;
 					bugd_kasoru.guiTexture.pixelInset = inset;
 					bugd_kasoru.audio.Play();
 				}
@@ -69,9 +68,8 @@ public class bugdenai_js : MonoBehaviour
 				{
 					if (bugd_kasoru.guiTexture.pixelInset.y == -44)
 					{
-						int cursorY = 0;
 						UnityEngine.Rect inset = bugd_kasoru.guiTexture.pixelInset;
-						inset.y = cursorY;
+						inset.y = 0;
 						bugd_kasoru.guiTexture.pixelInset = inset;
 						bugd_kasoru.audio.Play();
 					}
@@ -82,9 +80,8 @@ public class bugdenai_js : MonoBehaviour
 			{
 				if (bugd_kasoru.guiTexture.pixelInset.y != -44)
 				{
-					int cursorY = -44;
 					UnityEngine.Rect inset = bugd_kasoru.guiTexture.pixelInset;
-					inset.y = cursorY;
+					inset.y = -44;
 					bugd_kasoru.guiTexture.pixelInset = inset;
 					bugd_kasoru.audio.Play();
 					lsd = 1;
@@ -93,9 +90,8 @@ public class bugdenai_js : MonoBehaviour
 				{
 					if (bugd_kasoru.guiTexture.pixelInset.y == -44)
 					{
-						int cursorY = 0;
 						UnityEngine.Rect inset = bugd_kasoru.guiTexture.pixelInset;
-						inset.y = cursorY;
+						inset.y = 0;
 						bugd_kasoru.guiTexture.pixelInset = inset;
 						bugd_kasoru.audio.Play();
 						lsd = 1;
@@ -106,9 +102,8 @@ public class bugdenai_js : MonoBehaviour
 			{
 				if (bugd_kasoru.guiTexture.pixelInset.y != 0)
 				{
-					int cursorY = 0;
 					UnityEngine.Rect inset = bugd_kasoru.guiTexture.pixelInset;
-					inset.y = cursorY;
+					inset.y = 0;
 					bugd_kasoru.guiTexture.pixelInset = inset;
 					bugd_kasoru.audio.Play();
 				}
@@ -116,9 +111,8 @@ public class bugdenai_js : MonoBehaviour
 				{
 					if (bugd_kasoru.guiTexture.pixelInset.y == 0)
 					{
-						int cursorY = -44;
 						UnityEngine.Rect inset = bugd_kasoru.guiTexture.pixelInset;
-						inset.y = cursorY;
+						inset.y = -44;
 						bugd_kasoru.guiTexture.pixelInset = inset;
 						bugd_kasoru.audio.Play();
 					}
@@ -129,9 +123,8 @@ public class bugdenai_js : MonoBehaviour
 			{
 				if (bugd_kasoru.guiTexture.pixelInset.y != 0)
 				{
-					int cursorY = 0;
 					UnityEngine.Rect inset = bugd_kasoru.guiTexture.pixelInset;
-					inset.y = cursorY;
+					inset.y = 0;
 					bugd_kasoru.guiTexture.pixelInset = inset;
 					bugd_kasoru.audio.Play();
 					lsu = 1;
@@ -140,9 +133,8 @@ public class bugdenai_js : MonoBehaviour
 				{
 					if (bugd_kasoru.guiTexture.pixelInset.y == 0)
 					{
-						int cursorY = -44;
 						UnityEngine.Rect inset = bugd_kasoru.guiTexture.pixelInset;
-						inset.y = cursorY;
+						inset.y = -44;
 						bugd_kasoru.guiTexture.pixelInset = inset;
 						bugd_kasoru.audio.Play();
 						lsu = 1;
@@ -188,12 +180,12 @@ public class bugdenai_js : MonoBehaviour
 			// saves flag19 = 1, flag3 = 1, flag11 = 3.
 			title.flag[title.stage + 16] = title.flag[title.stage + 8];
 			no = title.stage + 16;
-			UnityEngine.PlayerPrefs.SetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition("flag", (object)no), title.flag[title.stage + 16]);
+			UnityEngine.PlayerPrefs.SetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition("flag", no), title.flag[title.stage + 16]);
 			title.flag[title.stage] = 1;
-			UnityEngine.PlayerPrefs.SetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition("flag", (object)title.stage), title.flag[title.stage]);
+			UnityEngine.PlayerPrefs.SetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition("flag", title.stage), title.flag[title.stage]);
 			title.flag[title.stage + 8] = 3;
 			hc = title.stage + 8;
-			UnityEngine.PlayerPrefs.SetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition("flag", (object)hc), title.flag[title.stage + 8]);
+			UnityEngine.PlayerPrefs.SetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition("flag", hc), title.flag[title.stage + 8]);
 			UnityEngine.PlayerPrefs.Save();
 		}
 		// Runs on every clear, not just the first. Rewriting flag26 is harmless because it is only
@@ -206,18 +198,16 @@ public class bugdenai_js : MonoBehaviour
 		}
 		audio.Play();
 		guiTexture.texture = dasu;
-		float height = 0.5f;
 		UnityEngine.Vector3 position = gameObject.transform.position;
-		position.y = height;
+		position.y = 0.5f;
 		gameObject.transform.position = position;
 		// iTween calls OnCompleteCallback by name on this object after 2 seconds, which enables
 		// input. The fade runs for the same time.
 		iTween.ScaleTo(gameObject, iTween.Hash(new object[]{"x", 0, "time", 2f, "oncomplete", "OnCompleteCallback", "oncompleteparams", "Complete", "oncompletetarget", gameObject}));
 		iTween.FadeTo(black, iTween.Hash(new object[]{"alpha", 0.33f, "time", 2f}));
 		// After a clear the cursor starts on the menu entry; bugdenai starts it on retry.
-		int cursorY = -44;
 		UnityEngine.Rect inset = bugd_kasoru.guiTexture.pixelInset;
-		inset.y = cursorY;
+		inset.y = -44;
 		bugd_kasoru.guiTexture.pixelInset = inset;
 	}
 	
@@ -229,23 +219,20 @@ public class bugdenai_js : MonoBehaviour
 		ko = 1;
 		bugd_menu.audio.Play();
 		guiTexture.texture = denai;
-		float height = 0.5f;
 		UnityEngine.Vector3 position = gameObject.transform.position;
-		position.y = height;
+		position.y = 0.5f;
 		gameObject.transform.position = position;
 		iTween.ScaleTo(gameObject, iTween.Hash(new object[]{"x", 0, "time", 2f, "oncomplete", "OnCompleteCallback", "oncompleteparams", "Complete", "oncompletetarget", gameObject}));
 		iTween.FadeTo(black, iTween.Hash(new object[]{"alpha", 0.33f, "time", 2f}));
-		int cursorY = 0;
 		UnityEngine.Rect inset = bugd_kasoru.guiTexture.pixelInset;
-		inset.y = cursorY;
+		inset.y = 0;
 		bugd_kasoru.guiTexture.pixelInset = inset;
 	}
 	
 	public virtual  void  OnCompleteCallback()
 	{
-		float height = -0.25f;
 		UnityEngine.Vector3 position = bugd_menu.transform.position;
-		position.y = height;
+		position.y = -0.25f;
 		bugd_menu.transform.position = position;
 		bugsw = 1;
 	}
