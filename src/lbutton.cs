@@ -26,9 +26,8 @@ public class lbutton : MonoBehaviour {
 	int sekitome;
 	
 	void Start () {
-		float a = -0.35f;
 		Vector3 pos = lmenu.transform.position;
-		pos.x = a;
+		pos.x = -0.35f;
 		lmenu.transform.position = pos;
 		// Hint count for this stage is kept in title.flag at stage + 8, and that slot is written
 		// back whenever a hint is taken.
@@ -50,12 +49,9 @@ public class lbutton : MonoBehaviour {
 			// OnCompleteCallback sets bsw to 1 when this move ends, which is what unlocks the menu
 			// input below.
 			iTween.MoveTo(rspec, iTween.Hash("x",1,"y",0,"z",2,"time",1f,"oncomplete","OnCompleteCallback","oncompleteparams", "Complete", "oncompletetarget",gameObject));
-			float pos_x;
-			pos_x = 2;
-			Vector3 lspos;
-			lspos = start.transform.position;
-			lspos.x = pos_x;
-			start.transform.position = lspos;
+			Vector3 startPos = start.transform.position;
+			startPos.x = 2;
+			start.transform.position = startPos;
 			iTween.FadeTo(black,iTween.Hash("alpha",0,"time",1f));
 			title.sound_on = 1;
 			sekitome = 1;
@@ -70,14 +66,12 @@ public class lbutton : MonoBehaviour {
 				if (hint_win.transform.position.x != 0.2f) {
 					if (sw == 0) {
 						min.audio.Play ();
-						int a = 0;
-						Rect bf;
 						// Cursor row is encoded in pixelInset.y: 0 resume, -72.5 retry, -145 hint,
 						// -217.5 return to menu, and 1000 parks it off screen while the menu is
 						// hidden.
-						bf = kasoru.guiTexture.pixelInset;
-						bf.y = a;
-						kasoru.guiTexture.pixelInset = bf;
+						Rect inset = kasoru.guiTexture.pixelInset;
+						inset.y = 0;
+						kasoru.guiTexture.pixelInset = inset;
 						// Opening the menu puts the cursor on the first row before the slide
 						// starts.
 						iTween.MoveTo (lmenu, new Vector3 (0, 0, 2), .5f);
@@ -85,11 +79,9 @@ public class lbutton : MonoBehaviour {
 						sw = 1;
 					} else if (sw == 1) {
 						mout.audio.Play ();
-						int b = 1000;
-						Rect bs;
-						bs = kasoru.guiTexture.pixelInset;
-						bs.y = b;
-						kasoru.guiTexture.pixelInset = bs;
+						Rect inset = kasoru.guiTexture.pixelInset;
+						inset.y = 1000;
+						kasoru.guiTexture.pixelInset = inset;
 						iTween.MoveTo (lmenu, new Vector3 (-1, 0, 2), .5f);
 						iTween.MoveTo (rspec, new Vector3 (1, 0, 2), .5f);
 						sw = 0;
@@ -104,21 +96,17 @@ public class lbutton : MonoBehaviour {
 						if (lmenu.transform.position.x == 0) {
 							// Moving up adds one 72.5 step, for example -145 becomes -72.5; from
 							// the top row (0) it wraps to -217.5.
-							float a = kasoru.guiTexture.pixelInset.y + 72.5f;
-							Rect bu;
-							bu = kasoru.guiTexture.pixelInset;
-							bu.y = a;
-							kasoru.guiTexture.pixelInset = bu;
+							Rect inset = kasoru.guiTexture.pixelInset;
+							inset.y = inset.y + 72.5f;
+							kasoru.guiTexture.pixelInset = inset;
 							kasoru.audio.Play ();
 						}
 					} else if (kasoru.guiTexture.pixelInset.y == 0) {
 						//下
 						if (lmenu.transform.position.x == 0) {
-							float a = -217.5f;
-							Rect bw;
-							bw = kasoru.guiTexture.pixelInset;
-							bw.y = a;
-							kasoru.guiTexture.pixelInset = bw;
+							Rect inset = kasoru.guiTexture.pixelInset;
+							inset.y = -217.5f;
+							kasoru.guiTexture.pixelInset = inset;
 							kasoru.audio.Play ();
 						}
 					}
@@ -131,22 +119,18 @@ public class lbutton : MonoBehaviour {
 					if (hint_win.transform.position.x != 0.2f) {
 						if (kasoru.guiTexture.pixelInset.y != 0) {
 							if (lmenu.transform.position.x == 0) {
-								float a = kasoru.guiTexture.pixelInset.y + 72.5f;
-								Rect bu;
-								bu = kasoru.guiTexture.pixelInset;
-								bu.y = a;
-								kasoru.guiTexture.pixelInset = bu;
+								Rect inset = kasoru.guiTexture.pixelInset;
+								inset.y = inset.y + 72.5f;
+								kasoru.guiTexture.pixelInset = inset;
 								kasoru.audio.Play ();
 								lsu = 1;
 							}
 						} else if (kasoru.guiTexture.pixelInset.y == 0) {
 							//下
 							if (lmenu.transform.position.x == 0) {
-								float a = -217.5f;
-								Rect az;
-								az = kasoru.guiTexture.pixelInset;
-								az.y = a;
-								kasoru.guiTexture.pixelInset = az;
+								Rect inset = kasoru.guiTexture.pixelInset;
+								inset.y = -217.5f;
+								kasoru.guiTexture.pixelInset = inset;
 								kasoru.audio.Play ();
 								lsu = 1;
 							}
@@ -159,20 +143,16 @@ public class lbutton : MonoBehaviour {
 					// wraps back to 0.
 					if (kasoru.guiTexture.pixelInset.y != -217.5f) {
 						if (lmenu.transform.position.x == 0) {
-							float a = kasoru.guiTexture.pixelInset.y - 72.5f;
-							Rect cc;
-							cc = kasoru.guiTexture.pixelInset;
-							cc.y = a;
-							kasoru.guiTexture.pixelInset = cc;
+							Rect inset = kasoru.guiTexture.pixelInset;
+							inset.y = inset.y - 72.5f;
+							kasoru.guiTexture.pixelInset = inset;
 							kasoru.audio.Play ();
 						}
 					} else if (kasoru.guiTexture.pixelInset.y == -217.5f) {
 						if (lmenu.transform.position.x == 0) {
-							int a = 0;
-							Rect ce;
-							ce = kasoru.guiTexture.pixelInset;
-							ce.y = a;
-							kasoru.guiTexture.pixelInset = ce;
+							Rect inset = kasoru.guiTexture.pixelInset;
+							inset.y = 0;
+							kasoru.guiTexture.pixelInset = inset;
 							kasoru.audio.Play ();
 						}
 					}
@@ -183,21 +163,17 @@ public class lbutton : MonoBehaviour {
 					if (hint_win.transform.position.x != 0.2f) {
 						if (kasoru.guiTexture.pixelInset.y != -217.5f) {
 							if (lmenu.transform.position.x == 0) {
-								float a = kasoru.guiTexture.pixelInset.y - 72.5f;
-								Rect cg;
-								cg = kasoru.guiTexture.pixelInset;
-								cg.y = a;
-								kasoru.guiTexture.pixelInset = cg;
+								Rect inset = kasoru.guiTexture.pixelInset;
+								inset.y = inset.y - 72.5f;
+								kasoru.guiTexture.pixelInset = inset;
 								kasoru.audio.Play ();
 								lsd = 1;
 							}
 						} else if (kasoru.guiTexture.pixelInset.y == -217.5f) {
 							if (lmenu.transform.position.x == 0) {
-								int a = 0;
-								Rect ci;
-								ci = kasoru.guiTexture.pixelInset;
-								ci.y = a;
-								kasoru.guiTexture.pixelInset = ci;
+								Rect inset = kasoru.guiTexture.pixelInset;
+								inset.y = 0;
+								kasoru.guiTexture.pixelInset = inset;
 								kasoru.audio.Play ();
 								lsd = 1;
 							}
@@ -212,18 +188,14 @@ public class lbutton : MonoBehaviour {
 						// (cancel); left and right do the same thing since there are only two
 						// choices.
 						if (kasoru.guiTexture.pixelInset.x == 56) {
-							int a = 175;
-							Rect ck;
-							ck = kasoru.guiTexture.pixelInset;
-							ck.x = a;
-							kasoru.guiTexture.pixelInset = ck;
+							Rect inset = kasoru.guiTexture.pixelInset;
+							inset.x = 175;
+							kasoru.guiTexture.pixelInset = inset;
 							kasoru.audio.Play ();
 						} else if (kasoru.guiTexture.pixelInset.x == 175) {
-							int a = 56;
-							Rect cm;
-							cm = kasoru.guiTexture.pixelInset;
-							cm.x = a;
-							kasoru.guiTexture.pixelInset = cm;
+							Rect inset = kasoru.guiTexture.pixelInset;
+							inset.x = 56;
+							kasoru.guiTexture.pixelInset = inset;
 							kasoru.audio.Play ();
 						}
 					}
@@ -233,18 +205,14 @@ public class lbutton : MonoBehaviour {
 				if (lmenu.transform.position.x == 0) {
 					if (hint_win.transform.position.x == 0.2f) {
 						if (kasoru.guiTexture.pixelInset.x == 56) {
-							int a = 175;
-							Rect co;
-							co = kasoru.guiTexture.pixelInset;
-							co.x = a;
-							kasoru.guiTexture.pixelInset = co;
+							Rect inset = kasoru.guiTexture.pixelInset;
+							inset.x = 175;
+							kasoru.guiTexture.pixelInset = inset;
 							kasoru.audio.Play ();
 						} else if (kasoru.guiTexture.pixelInset.x == 175) {
-							int a = 56;
-							Rect cq;
-							cq = kasoru.guiTexture.pixelInset;
-							cq.x = a;
-							kasoru.guiTexture.pixelInset = cq;
+							Rect inset = kasoru.guiTexture.pixelInset;
+							inset.x = 56;
+							kasoru.guiTexture.pixelInset = inset;
 							kasoru.audio.Play ();
 						}
 					}
@@ -255,19 +223,15 @@ public class lbutton : MonoBehaviour {
 					if (lmenu.transform.position.x == 0) {
 						if (hint_win.transform.position.x == 0.2f) {
 							if (kasoru.guiTexture.pixelInset.x == 56) {
-								int a = 175;
-								Rect cs;
-								cs = kasoru.guiTexture.pixelInset;
-								cs.x = a;
-								kasoru.guiTexture.pixelInset = cs;
+								Rect inset = kasoru.guiTexture.pixelInset;
+								inset.x = 175;
+								kasoru.guiTexture.pixelInset = inset;
 								kasoru.audio.Play ();
 								lsl = 1;
 							} else if (kasoru.guiTexture.pixelInset.x == 175) {
-								int a = 56;
-								Rect cu;
-								cu = kasoru.guiTexture.pixelInset;
-								cu.x = a;
-								kasoru.guiTexture.pixelInset = cu;
+								Rect inset = kasoru.guiTexture.pixelInset;
+								inset.x = 56;
+								kasoru.guiTexture.pixelInset = inset;
 								kasoru.audio.Play ();
 								lsl = 1;
 							}
@@ -280,19 +244,15 @@ public class lbutton : MonoBehaviour {
 					if (lmenu.transform.position.x == 0) {
 						if (hint_win.transform.position.x == 0.2f) {
 							if (kasoru.guiTexture.pixelInset.x == 56) {
-								int a = 175;
-								Rect cw;
-								cw = kasoru.guiTexture.pixelInset;
-								cw.x = a;
-								kasoru.guiTexture.pixelInset = cw;
+								Rect inset = kasoru.guiTexture.pixelInset;
+								inset.x = 175;
+								kasoru.guiTexture.pixelInset = inset;
 								kasoru.audio.Play ();
 								lsr = 1;
 							} else if (kasoru.guiTexture.pixelInset.x == 175) {
-								int a = 56;
-								Rect cy;
-								cy = kasoru.guiTexture.pixelInset;
-								cy.x = a;
-								kasoru.guiTexture.pixelInset = cy;
+								Rect inset = kasoru.guiTexture.pixelInset;
+								inset.x = 56;
+								kasoru.guiTexture.pixelInset = inset;
 								kasoru.audio.Play ();
 								lsr = 1;
 							}
@@ -308,10 +268,9 @@ public class lbutton : MonoBehaviour {
 						if (kasoru.guiTexture.pixelInset.y == 0) {
 							audio.Play ();
 							mout.audio.Play ();
-							Rect ca;
-							ca = kasoru.guiTexture.pixelInset;
-							ca.y = 1000;
-							kasoru.guiTexture.pixelInset = ca;
+							Rect inset = kasoru.guiTexture.pixelInset;
+							inset.y = 1000;
+							kasoru.guiTexture.pixelInset = inset;
 							iTween.MoveTo (lmenu, new Vector3 (-1, 0, 2), .5f);
 							iTween.MoveTo (rspec, new Vector3 (1, 0, 2), .5f);
 							sw = 0;
@@ -342,23 +301,17 @@ public class lbutton : MonoBehaviour {
 								hint = 3;
 							} else {
 								hint_win.audio.Play ();
-								float a = 0.2f;
-								Vector3 hw;
-								hw = hint_win.transform.position;
-								hw.x = a;
-								hint_win.transform.position = hw;
+								Vector3 position = hint_win.transform.position;
+								position.x = 0.2f;
+								hint_win.transform.position = position;
 								// Opening the hint window puts the cursor on cancel (x 175) in the
 								// window's own row (y -294).
-								int b = 175;
-								Rect hx;
-								hx = kasoru.guiTexture.pixelInset;
-								hx.x = b;
-								kasoru.guiTexture.pixelInset = hx;
-								int c = -294;
-								Rect hz;
-								hz = kasoru.guiTexture.pixelInset;
-								hz.y = c;
-								kasoru.guiTexture.pixelInset = hz;
+								Rect inset = kasoru.guiTexture.pixelInset;
+								inset.x = 175;
+								kasoru.guiTexture.pixelInset = inset;
+								inset = kasoru.guiTexture.pixelInset;
+								inset.y = -294;
+								kasoru.guiTexture.pixelInset = inset;
 							}
 						}
 						if (kasoru.guiTexture.pixelInset.y == -217.5f) {
@@ -374,21 +327,15 @@ public class lbutton : MonoBehaviour {
 						//キャンセル
 						if (kasoru.guiTexture.pixelInset.x == 175) {
 							audio.Play ();
-							float a = 2f;
-							Vector3 hw;
-							hw = hint_win.transform.position;
-							hw.x = a;
-							hint_win.transform.position = hw;
-							int b = 0;
-							Rect ib;
-							ib = kasoru.guiTexture.pixelInset;
-							ib.x = b;
-							kasoru.guiTexture.pixelInset = ib;
-							int c = -145;
-							Rect isq;
-							isq = kasoru.guiTexture.pixelInset;
-							isq.y = c;
-							kasoru.guiTexture.pixelInset = isq;
+							Vector3 position = hint_win.transform.position;
+							position.x = 2f;
+							hint_win.transform.position = position;
+							Rect inset = kasoru.guiTexture.pixelInset;
+							inset.x = 0;
+							kasoru.guiTexture.pixelInset = inset;
+							inset = kasoru.guiTexture.pixelInset;
+							inset.y = -145;
+							kasoru.guiTexture.pixelInset = inset;
 						} else if (kasoru.guiTexture.pixelInset.x == 56) {
 							// Confirming uses up one hint and saves it at once under the key
 							// "flag" + (stage + 8), so the count survives a quit.
@@ -398,23 +345,17 @@ public class lbutton : MonoBehaviour {
 							PlayerPrefs.SetInt ("flag"+no, title.flag [title.stage + 8]);
 							PlayerPrefs.Save ();
 							audio.Play ();
-							float a = 2f;
-							Vector3 hw;
-							hw = hint_win.transform.position;
-							hw.x = a;
-							hint_win.transform.position = hw;
+							Vector3 position = hint_win.transform.position;
+							position.x = 2f;
+							hint_win.transform.position = position;
 							// Both ways of leaving the hint window put the cursor back on the hint
 							// row at x 0.
-							int b = 0;
-							Rect ir;
-							ir = kasoru.guiTexture.pixelInset;
-							ir.x = b;
-							kasoru.guiTexture.pixelInset = ir;
-							int c = -145;
-							Rect it;
-							it = kasoru.guiTexture.pixelInset;
-							it.y = c;
-							kasoru.guiTexture.pixelInset = it;
+							Rect inset = kasoru.guiTexture.pixelInset;
+							inset.x = 0;
+							kasoru.guiTexture.pixelInset = inset;
+							inset = kasoru.guiTexture.pixelInset;
+							inset.y = -145;
+							kasoru.guiTexture.pixelInset = inset;
 						}
 					}
 				}
@@ -424,11 +365,9 @@ public class lbutton : MonoBehaviour {
 					// block below closes only the window.
 					if (hint_win.transform.position.x == 2) {
 						mout.audio.Play ();
-						int a = 1000;
-						Rect iu;
-						iu = kasoru.guiTexture.pixelInset;
-						iu.y = a;
-						kasoru.guiTexture.pixelInset = iu;
+						Rect inset = kasoru.guiTexture.pixelInset;
+						inset.y = 1000;
+						kasoru.guiTexture.pixelInset = inset;
 						iTween.MoveTo (lmenu, new Vector3 (-1, 0, 2), .5f);
 						iTween.MoveTo (rspec, new Vector3 (1, 0, 2), .5f);
 						sw = 0;
@@ -438,21 +377,15 @@ public class lbutton : MonoBehaviour {
 				if (lmenu.transform.position.x == 0) {
 					if (hint_win.transform.position.x == 0.2f) {
 						rspec.audio.Play ();
-						float a = 2f;
-						Vector3 iy;
-						iy = hint_win.transform.position;
-						iy.x = a;
-						hint_win.transform.position = iy;
-						int b = 0;
-						Rect ja;
-						ja = kasoru.guiTexture.pixelInset;
-						ja.x = b;
-						kasoru.guiTexture.pixelInset = ja;
-						int c = -145;
-						Rect jc;
-						jc = kasoru.guiTexture.pixelInset;
-						jc.y = c;
-						kasoru.guiTexture.pixelInset = jc;
+						Vector3 position = hint_win.transform.position;
+						position.x = 2f;
+						hint_win.transform.position = position;
+						Rect inset = kasoru.guiTexture.pixelInset;
+						inset.x = 0;
+						kasoru.guiTexture.pixelInset = inset;
+						inset = kasoru.guiTexture.pixelInset;
+						inset.y = -145;
+						kasoru.guiTexture.pixelInset = inset;
 					}
 				}
 			
