@@ -221,27 +221,27 @@ public class bug6_player : MonoBehaviour
                         {
                             if (yubi.guiTexture.pixelInset.x == 0 && yubi.guiTexture.pixelInset.y == 0) 
                             {
-                                Rect pixelInset2 = yubi.guiTexture.pixelInset;
-                                pixelInset2.y = -168;
-                                yubi.guiTexture.pixelInset = pixelInset2;
+                                Rect pixelInset = yubi.guiTexture.pixelInset;
+                                pixelInset.y = -168;
+                                yubi.guiTexture.pixelInset = pixelInset;
                                 yubi.audio.Play();
                             }
                             else
                             {
                                 if (yubi.guiTexture.pixelInset.x == -313 && yubi.guiTexture.pixelInset.y == -166) 
                                 {
-                                    Rect pixelInset3 = yubi.guiTexture.pixelInset;
-                                    pixelInset3.y = -205;
-                                    yubi.guiTexture.pixelInset = pixelInset3;
+                                    Rect pixelInset = yubi.guiTexture.pixelInset;
+                                    pixelInset.y = -205;
+                                    yubi.guiTexture.pixelInset = pixelInset;
                                     yubi.audio.Play();
                                 }
                                 else
                                 {
                                     if (yubi.guiTexture.pixelInset.x == -313 && yubi.guiTexture.pixelInset.y == -205) 
                                     {
-                                        Rect pixelInset4 = yubi.guiTexture.pixelInset;
-                                        pixelInset4.y = -166;
-                                        yubi.guiTexture.pixelInset = pixelInset4;
+                                        Rect pixelInset = yubi.guiTexture.pixelInset;
+                                        pixelInset.y = -166;
+                                        yubi.guiTexture.pixelInset = pixelInset;
                                         yubi.audio.Play();
                                     }
                                 }
@@ -252,36 +252,36 @@ public class bug6_player : MonoBehaviour
                     {
                         if (yubi.guiTexture.pixelInset.x == 0 && yubi.guiTexture.pixelInset.y != -168) 
                         {
-                            Rect pixelInset5 = yubi.guiTexture.pixelInset;
-                            pixelInset5.y = pixelInset5.y - 42;
-                            yubi.guiTexture.pixelInset = pixelInset5;
+                            Rect pixelInset = yubi.guiTexture.pixelInset;
+                            pixelInset.y = pixelInset.y - 42;
+                            yubi.guiTexture.pixelInset = pixelInset;
                             yubi.audio.Play();
                         }
                         else
                         {
                             if (yubi.guiTexture.pixelInset.x == 0 && yubi.guiTexture.pixelInset.y == -168) 
                             {
-                                Rect pixelInset6 = yubi.guiTexture.pixelInset;
-                                pixelInset6.y = 0;
-                                yubi.guiTexture.pixelInset = pixelInset6;
+                                Rect pixelInset = yubi.guiTexture.pixelInset;
+                                pixelInset.y = 0;
+                                yubi.guiTexture.pixelInset = pixelInset;
                                 yubi.audio.Play();
                             }
                             else
                             {
                                 if (yubi.guiTexture.pixelInset.x == -313 && yubi.guiTexture.pixelInset.y == -166) 
                                 {
-                                    Rect pixelInset7 = yubi.guiTexture.pixelInset;
-                                    pixelInset7.y = -205;
-                                    yubi.guiTexture.pixelInset = pixelInset7;
+                                    Rect pixelInset = yubi.guiTexture.pixelInset;
+                                    pixelInset.y = -205;
+                                    yubi.guiTexture.pixelInset = pixelInset;
                                     yubi.audio.Play();
                                 }
                                 else
                                 {
                                     if (yubi.guiTexture.pixelInset.x == -313 && yubi.guiTexture.pixelInset.y == -205) 
                                     {
-                                        Rect pixelInset8 = yubi.guiTexture.pixelInset;
-                                        pixelInset8.y = -166;
-                                        yubi.guiTexture.pixelInset = pixelInset8;
+                                        Rect pixelInset = yubi.guiTexture.pixelInset;
+                                        pixelInset.y = -166;
+                                        yubi.guiTexture.pixelInset = pixelInset;
                                         yubi.audio.Play();
                                     }
                                 }
@@ -295,9 +295,9 @@ public class bug6_player : MonoBehaviour
                     {
                         if (yubi.guiTexture.pixelInset.x == 0 && yubi.guiTexture.pixelInset.y != 0) 
                         {
-                            Rect pixelInset9 = yubi.guiTexture.pixelInset;
-                            pixelInset9.y = pixelInset9.y + 42;
-                            yubi.guiTexture.pixelInset = pixelInset9;
+                            Rect pixelInset = yubi.guiTexture.pixelInset;
+                            pixelInset.y = pixelInset.y + 42;
+                            yubi.guiTexture.pixelInset = pixelInset;
                             yubi.audio.Play();
                             lsu = 1;
                         }
@@ -305,9 +305,9 @@ public class bug6_player : MonoBehaviour
                         {
                             if (yubi.guiTexture.pixelInset.x == 0 && yubi.guiTexture.pixelInset.y == 0) 
                             {
-                                Rect pixelInset10 = yubi.guiTexture.pixelInset;
-                                pixelInset10.y = -168;
-                                yubi.guiTexture.pixelInset = pixelInset10;
+                                Rect pixelInset = yubi.guiTexture.pixelInset;
+                                pixelInset.y = -168;
+                                yubi.guiTexture.pixelInset = pixelInset;
                                 yubi.audio.Play();
                                 lsu = 1;
                             }
@@ -315,9 +315,9 @@ public class bug6_player : MonoBehaviour
                             {
                                 if (yubi.guiTexture.pixelInset.x == -313 && yubi.guiTexture.pixelInset.y == -166) 
                                 {
-                                    Rect pixelInset11 = yubi.guiTexture.pixelInset;
-                                    pixelInset11.y = -205;
-                                    yubi.guiTexture.pixelInset = pixelInset11;
+                                    Rect pixelInset = yubi.guiTexture.pixelInset;
+                                    pixelInset.y = -205;
+                                    yubi.guiTexture.pixelInset = pixelInset;
                                     yubi.audio.Play();
                                     lsu = 1;
                                 }
@@ -325,9 +325,9 @@ public class bug6_player : MonoBehaviour
                                 {
                                     if (yubi.guiTexture.pixelInset.x == -313 && yubi.guiTexture.pixelInset.y == -205) 
                                     {
-                                        Rect pixelInset12 = yubi.guiTexture.pixelInset;
-                                        pixelInset12.y = -166;
-                                        yubi.guiTexture.pixelInset = pixelInset12;
+                                        Rect pixelInset = yubi.guiTexture.pixelInset;
+                                        pixelInset.y = -166;
+                                        yubi.guiTexture.pixelInset = pixelInset;
                                         yubi.audio.Play();
                                         lsu = 1;
                                     }
@@ -340,9 +340,9 @@ public class bug6_player : MonoBehaviour
                     {
                         if (yubi.guiTexture.pixelInset.x == 0 && yubi.guiTexture.pixelInset.y != -168) 
                         {
-                            Rect pixelInset13 = yubi.guiTexture.pixelInset;
-                            pixelInset13.y = pixelInset13.y - 42;
-                            yubi.guiTexture.pixelInset = pixelInset13;
+                            Rect pixelInset = yubi.guiTexture.pixelInset;
+                            pixelInset.y = pixelInset.y - 42;
+                            yubi.guiTexture.pixelInset = pixelInset;
                             yubi.audio.Play();
                             lsd = 1;
                         }
@@ -350,9 +350,9 @@ public class bug6_player : MonoBehaviour
                         {
                             if (yubi.guiTexture.pixelInset.x == 0 && yubi.guiTexture.pixelInset.y == -168) 
                             {
-                                Rect pixelInset14 = yubi.guiTexture.pixelInset;
-                                pixelInset14.y = 0;
-                                yubi.guiTexture.pixelInset = pixelInset14;
+                                Rect pixelInset = yubi.guiTexture.pixelInset;
+                                pixelInset.y = 0;
+                                yubi.guiTexture.pixelInset = pixelInset;
                                 yubi.audio.Play();
                                 lsd = 1;
                             }
@@ -360,9 +360,9 @@ public class bug6_player : MonoBehaviour
                             {
                                 if (yubi.guiTexture.pixelInset.x == -313 && yubi.guiTexture.pixelInset.y == -166) 
                                 {
-                                    Rect pixelInset15 = yubi.guiTexture.pixelInset;
-                                    pixelInset15.y = -205;
-                                    yubi.guiTexture.pixelInset = pixelInset15;
+                                    Rect pixelInset = yubi.guiTexture.pixelInset;
+                                    pixelInset.y = -205;
+                                    yubi.guiTexture.pixelInset = pixelInset;
                                     yubi.audio.Play();
                                     lsd = 1;
                                 }
@@ -370,9 +370,9 @@ public class bug6_player : MonoBehaviour
                                 {
                                     if (yubi.guiTexture.pixelInset.x == -313 && yubi.guiTexture.pixelInset.y == -205) 
                                     {
-                                        Rect pixelInset16 = yubi.guiTexture.pixelInset;
-                                        pixelInset16.y = -166;
-                                        yubi.guiTexture.pixelInset = pixelInset16;
+                                        Rect pixelInset = yubi.guiTexture.pixelInset;
+                                        pixelInset.y = -166;
+                                        yubi.guiTexture.pixelInset = pixelInset;
                                         yubi.audio.Play();
                                         lsd = 1;
                                     }
@@ -388,9 +388,9 @@ public class bug6_player : MonoBehaviour
             if (Input.GetButtonUp("Triangle") && atime == 0 && tbsw == 0 && sbsw == 0 && monsw == 0) 
             {
                 map.audio.Play();
-                Rect pixelInset17 = yubi.guiTexture.pixelInset;
-                pixelInset17.y = 0;
-                yubi.guiTexture.pixelInset = pixelInset17;
+                Rect pixelInset = yubi.guiTexture.pixelInset;
+                pixelInset.y = 0;
+                yubi.guiTexture.pixelInset = pixelInset;
                 iTween.FadeTo(this.menu, iTween.Hash(new object[]{"alpha", 0.43F, "time", 1.0F, "oncomplete", "OnCompleteCallback", "oncompleteparams", "Complete", "oncompletetarget", this.gameObject}));
                 iTween.FadeTo(yubi, iTween.Hash(new object[]{"alpha", 0.43F, "time", 1.0F}));
                 tbsw = 1;
@@ -425,9 +425,9 @@ public class bug6_player : MonoBehaviour
                         if (item.transform.position.x == 2) 
                         {
                             mes.audio.Play();
-                            Rect pixelInset18 = yubi.guiTexture.pixelInset;
-                            pixelInset18.y = 1000;
-                            yubi.guiTexture.pixelInset = pixelInset18;
+                            Rect pixelInset = yubi.guiTexture.pixelInset;
+                            pixelInset.y = 1000;
+                            yubi.guiTexture.pixelInset = pixelInset;
                             iTween.FadeTo(this.menu, iTween.Hash(new object[]{"alpha", 0, "time", 1.0F, "oncomplete", "OnCompleteCallback", "oncompleteparams", "Complete", "oncompletetarget", this.gameObject}));
                             iTween.FadeTo(yubi, iTween.Hash(new object[]{"alpha", 0, "time", 1.0F}));
                             tbsw = 0;
@@ -443,12 +443,12 @@ public class bug6_player : MonoBehaviour
                                 Vector3 position = item.transform.position;
                                 position.x = 2;
                                 item.transform.position = position;
-                                Rect pixelInset19 = yubi.guiTexture.pixelInset;
-                                pixelInset19.x = 0;
-                                yubi.guiTexture.pixelInset = pixelInset19;
-                                Rect pixelInset20 = yubi.guiTexture.pixelInset;
-                                pixelInset20.y = 0;
-                                yubi.guiTexture.pixelInset = pixelInset20;
+                                Rect pixelInset = yubi.guiTexture.pixelInset;
+                                pixelInset.x = 0;
+                                yubi.guiTexture.pixelInset = pixelInset;
+                                pixelInset = yubi.guiTexture.pixelInset;
+                                pixelInset.y = 0;
+                                yubi.guiTexture.pixelInset = pixelInset;
                             }
                             else
                             {
@@ -458,12 +458,12 @@ public class bug6_player : MonoBehaviour
                                 {
                                     mes.audio.Play();
                                     item.guiTexture.texture = item2;
-                                    Rect pixelInset21 = yubi.guiTexture.pixelInset;
-                                    pixelInset21.x = -370;
-                                    yubi.guiTexture.pixelInset = pixelInset21;
-                                    Rect pixelInset22 = yubi.guiTexture.pixelInset;
-                                    pixelInset22.y = -108;
-                                    yubi.guiTexture.pixelInset = pixelInset22;
+                                    Rect pixelInset = yubi.guiTexture.pixelInset;
+                                    pixelInset.x = -370;
+                                    yubi.guiTexture.pixelInset = pixelInset;
+                                    pixelInset = yubi.guiTexture.pixelInset;
+                                    pixelInset.y = -108;
+                                    yubi.guiTexture.pixelInset = pixelInset;
                                 }
                             }
                         }
@@ -478,12 +478,12 @@ public class bug6_player : MonoBehaviour
                             if (monmes.transform.position.x == 0.5F && monmes.guiTexture.texture == monmes1) 
                             {
                                 mes.audio.Play();
-                                Vector3 position2 = mes.transform.position;
-                                position2.x = 2;
-                                mes.transform.position = position2;
-                                Vector3 position3 = monmes.transform.position;
-                                position3.x = 2;
-                                monmes.transform.position = position3;
+                                Vector3 position = mes.transform.position;
+                                position.x = 2;
+                                mes.transform.position = position;
+                                position = monmes.transform.position;
+                                position.x = 2;
+                                monmes.transform.position = position;
                                 monsw = 0;
                                 monj = 0;
                             }
@@ -494,12 +494,12 @@ public class bug6_player : MonoBehaviour
                                 if (monmes.transform.position.x == 0.5F && monmes.guiTexture.texture == monmes2) 
                                 {
                                     mes.audio.Play();
-                                    Vector3 position4 = mes.transform.position;
-                                    position4.x = 2;
-                                    mes.transform.position = position4;
-                                    Vector3 position5 = monmes.transform.position;
-                                    position5.x = 2;
-                                    monmes.transform.position = position5;
+                                    Vector3 position = mes.transform.position;
+                                    position.x = 2;
+                                    mes.transform.position = position;
+                                    position = monmes.transform.position;
+                                    position.x = 2;
+                                    monmes.transform.position = position;
                                     monsw = 0;
                                     monj = 0;
                                     ((lbutton)lb.GetComponent(typeof(lbutton))).l6sw = 1;
@@ -515,12 +515,12 @@ public class bug6_player : MonoBehaviour
                                 if (monmes.transform.position.x == 0.5F && monmes.guiTexture.texture == monmes1) 
                                 {
                                     mes.audio.Play();
-                                    Vector3 position6 = mes.transform.position;
-                                    position6.x = 2;
-                                    mes.transform.position = position6;
-                                    Vector3 position7 = monmes.transform.position;
-                                    position7.x = 2;
-                                    monmes.transform.position = position7;
+                                    Vector3 position = mes.transform.position;
+                                    position.x = 2;
+                                    mes.transform.position = position;
+                                    position = monmes.transform.position;
+                                    position.x = 2;
+                                    monmes.transform.position = position;
                                     monsw = 0;
                                     monj = 0;
                                 }
@@ -529,12 +529,12 @@ public class bug6_player : MonoBehaviour
                                     if (monmes.transform.position.x == 0.5F && monmes.guiTexture.texture == monmes2) 
                                     {
                                         mes.audio.Play();
-                                        Vector3 position8 = mes.transform.position;
-                                        position8.x = 2;
-                                        mes.transform.position = position8;
-                                        Vector3 position9 = monmes.transform.position;
-                                        position9.x = 2;
-                                        monmes.transform.position = position9;
+                                        Vector3 position = mes.transform.position;
+                                        position.x = 2;
+                                        mes.transform.position = position;
+                                        position = monmes.transform.position;
+                                        position.x = 2;
+                                        monmes.transform.position = position;
                                         monsw = 0;
                                         monj = 0;
                                         ((lbutton)lb.GetComponent(typeof(lbutton))).l6sw = 1;
@@ -599,15 +599,15 @@ public class bug6_player : MonoBehaviour
                                             }
                                         }
                                         this.menu.audio.Play();
-                                        Vector3 position10 = item.transform.position;
-                                        position10.x = 0.5F;
-                                        item.transform.position = position10;
-                                        Rect pixelInset23 = yubi.guiTexture.pixelInset;
-                                        pixelInset23.x = -370;
-                                        yubi.guiTexture.pixelInset = pixelInset23;
-                                        Rect pixelInset24 = yubi.guiTexture.pixelInset;
-                                        pixelInset24.y = -108;
-                                        yubi.guiTexture.pixelInset = pixelInset24;
+                                        Vector3 position = item.transform.position;
+                                        position.x = 0.5F;
+                                        item.transform.position = position;
+                                        Rect pixelInset = yubi.guiTexture.pixelInset;
+                                        pixelInset.x = -370;
+                                        yubi.guiTexture.pixelInset = pixelInset;
+                                        pixelInset = yubi.guiTexture.pixelInset;
+                                        pixelInset.y = -108;
+                                        yubi.guiTexture.pixelInset = pixelInset;
                                     }
                                     else
                                     {
@@ -621,12 +621,12 @@ public class bug6_player : MonoBehaviour
                                             {
                                                 this.menu.audio.Play();
                                                 item.guiTexture.texture = item3;
-                                                Rect pixelInset25 = yubi.guiTexture.pixelInset;
-                                                pixelInset25.x = -313;
-                                                yubi.guiTexture.pixelInset = pixelInset25;
-                                                Rect pixelInset26 = yubi.guiTexture.pixelInset;
-                                                pixelInset26.y = -166;
-                                                yubi.guiTexture.pixelInset = pixelInset26;
+                                                Rect pixelInset = yubi.guiTexture.pixelInset;
+                                                pixelInset.x = -313;
+                                                yubi.guiTexture.pixelInset = pixelInset;
+                                                pixelInset = yubi.guiTexture.pixelInset;
+                                                pixelInset.y = -166;
+                                                yubi.guiTexture.pixelInset = pixelInset;
                                             }
                                         }
                                         else
@@ -645,12 +645,12 @@ public class bug6_player : MonoBehaviour
                                                     this.menu.audio.Play();
                                                     itemf = 1;
                                                     item.guiTexture.texture = item1;
-                                                    Rect pixelInset27 = yubi.guiTexture.pixelInset;
-                                                    pixelInset27.x = -370;
-                                                    yubi.guiTexture.pixelInset = pixelInset27;
-                                                    Rect pixelInset28 = yubi.guiTexture.pixelInset;
-                                                    pixelInset28.y = -108;
-                                                    yubi.guiTexture.pixelInset = pixelInset28;
+                                                    Rect pixelInset = yubi.guiTexture.pixelInset;
+                                                    pixelInset.x = -370;
+                                                    yubi.guiTexture.pixelInset = pixelInset;
+                                                    pixelInset = yubi.guiTexture.pixelInset;
+                                                    pixelInset.y = -108;
+                                                    yubi.guiTexture.pixelInset = pixelInset;
                                                 }
                                             }
                                         }
@@ -672,9 +672,9 @@ public class bug6_player : MonoBehaviour
                             {
                                 monmes.audio.Play();
                                 mes.guiTexture.texture = mes1;
-                                Vector3 position11 = mes.transform.position;
-                                position11.x = 0.5F;
-                                mes.transform.position = position11;
+                                Vector3 position = mes.transform.position;
+                                position.x = 0.5F;
+                                mes.transform.position = position;
                                 monj = 1;
                                 break;
                             }
@@ -686,9 +686,9 @@ public class bug6_player : MonoBehaviour
                                 if (itemf == 0) 
                                 {
                                     monmes.guiTexture.texture = monmes1;
-                                    Vector3 position12 = monmes.transform.position;
-                                    position12.x = 0.5F;
-                                    monmes.transform.position = position12;
+                                    Vector3 position = monmes.transform.position;
+                                    position.x = 0.5F;
+                                    monmes.transform.position = position;
                                     monj = 2;
                                 }
                                 else
@@ -696,9 +696,9 @@ public class bug6_player : MonoBehaviour
                                     if (itemf == 1) 
                                     {
                                         monmes.guiTexture.texture = monmes2;
-                                        Vector3 position13 = monmes.transform.position;
-                                        position13.x = 0.5F;
-                                        monmes.transform.position = position13;
+                                        Vector3 position = monmes.transform.position;
+                                        position.x = 0.5F;
+                                        monmes.transform.position = position;
                                     }
                                 }
                                 break;
@@ -708,9 +708,9 @@ public class bug6_player : MonoBehaviour
                             {
                                 this.menu.audio.Play();
                                 mes.guiTexture.texture = mes2;
-                                Vector3 position14 = monmes.transform.position;
-                                position14.x = 2;
-                                monmes.transform.position = position14;
+                                Vector3 position = monmes.transform.position;
+                                position.x = 2;
+                                monmes.transform.position = position;
                                 monj = 3;
                                 break;
                             }
@@ -720,9 +720,9 @@ public class bug6_player : MonoBehaviour
                         // again.
                         case 3:
                             {
-                                Vector3 position15 = mes.transform.position;
-                                position15.x = 2;
-                                mes.transform.position = position15;
+                                Vector3 position = mes.transform.position;
+                                position.x = 2;
+                                mes.transform.position = position;
                                 mnews = 2;
                                 iTween.MoveTo(monban, iTween.Hash(new object[]{"x", -0.3970055F, "y", 1, "z", -0.5363665F, "time", 2.5F, "oncomplete", "OnCompleteCallback1", "oncompleteparams", "Complete", "oncompletetarget", this.gameObject}));
                                 break;
@@ -734,18 +734,18 @@ public class bug6_player : MonoBehaviour
                             {
                                 monmes.audio.Play();
                                 mes.guiTexture.texture = mes2;
-                                Vector3 position16 = mes.transform.position;
-                                position16.x = 0.5F;
-                                mes.transform.position = position16;
+                                Vector3 position = mes.transform.position;
+                                position.x = 0.5F;
+                                mes.transform.position = position;
                                 monj = 5;
                                 break;
                             }
 
                         case 5:
                             {
-                                Vector3 position17 = mes.transform.position;
-                                position17.x = 2;
-                                mes.transform.position = position17;
+                                Vector3 position = mes.transform.position;
+                                position.x = 2;
+                                mes.transform.position = position;
                                 monsw = 0;
                                 monj = 4;
                                 break;
@@ -762,9 +762,9 @@ public class bug6_player : MonoBehaviour
                             if (itemf == 0) 
                             {
                                 monmes.guiTexture.texture = monmes1;
-                                Vector3 position18 = monmes.transform.position;
-                                position18.x = 0.5F;
-                                monmes.transform.position = position18;
+                                Vector3 position = monmes.transform.position;
+                                position.x = 0.5F;
+                                monmes.transform.position = position;
                                 monj = 2;
                             }
                             else
@@ -772,9 +772,9 @@ public class bug6_player : MonoBehaviour
                                 if (itemf == 1) 
                                 {
                                     monmes.guiTexture.texture = monmes2;
-                                    Vector3 position19 = monmes.transform.position;
-                                    position19.x = 0.5F;
-                                    monmes.transform.position = position19;
+                                    Vector3 position = monmes.transform.position;
+                                    position.x = 0.5F;
+                                    monmes.transform.position = position;
                                 }
                             }
                         }
@@ -785,9 +785,9 @@ public class bug6_player : MonoBehaviour
                                 monsw = 1;
                                 this.menu.audio.Play();
                                 mes.guiTexture.texture = mes2;
-                                Vector3 position20 = monmes.transform.position;
-                                position20.x = 2;
-                                monmes.transform.position = position20;
+                                Vector3 position = monmes.transform.position;
+                                position.x = 2;
+                                monmes.transform.position = position;
                                 monj = 3;
                             }
                             else
@@ -795,9 +795,9 @@ public class bug6_player : MonoBehaviour
                                 if (monf == 0 && tbsw == 0 && sbsw == 0 && monj == 3) 
                                 {
                                     monsw = 1;
-                                    Vector3 position21 = mes.transform.position;
-                                    position21.x = 2;
-                                    mes.transform.position = position21;
+                                    Vector3 position = mes.transform.position;
+                                    position.x = 2;
+                                    mes.transform.position = position;
                                     mnews = 2;
                                     iTween.MoveTo(monban, iTween.Hash(new object[]{"x", -0.3970055F, "y", 1, "z", -0.5363665F, "time", 2.5F, "oncomplete", "OnCompleteCallback1", "oncompleteparams", "Complete", "oncompletetarget", this.gameObject}));
                                 }
@@ -806,9 +806,9 @@ public class bug6_player : MonoBehaviour
                                     if (monf == 0 && tbsw == 0 && sbsw == 0 && monj == 5) 
                                     {
                                         monsw = 1;
-                                        Vector3 position22 = mes.transform.position;
-                                        position22.x = 2;
-                                        mes.transform.position = position22;
+                                        Vector3 position = mes.transform.position;
+                                        position.x = 2;
+                                        mes.transform.position = position;
                                         monsw = 0;
                                         monj = 4;
                                     }
