@@ -8,8 +8,6 @@ public class bug7_player : MonoBehaviour {
     private int xsw;
     private int ysw;
     private int zsw;
-    public bug7_player() {
-    }
     public virtual void Start() {
         this.xsw = 0;
         this.ysw = 0;
